@@ -99,6 +99,9 @@ namespace ComputerVisionAPI
 
         private void frmCapture_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown again each time Visible turns true (below), so the handler
+            // unsubscribes itself to run once, as on .NET.
+            this.Shown -= frmCapture_Shown;
             this.Visible = false;
             // The form is hidden first so the capture shows only the desktop beneath it, not the
             // overlay itself.

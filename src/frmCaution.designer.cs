@@ -84,6 +84,7 @@ namespace ComputerVisionAPI
             this.Controls.Add(this.picCaution);
             this.Controls.Add(this.lblCaution);
             this.Controls.Add(this.btnOK);
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(1200, 500);
             this.MinimizeBox = false;

@@ -115,6 +115,9 @@ namespace ComputerVisionAPI
         /// </summary>
         private void frmMain_Shown(object sender, EventArgs e)
         {
+            // Mono は Visible が true になる度（ScreenCapture の Show）に Shown を発生させるので、
+            // .NET と同じく一度だけ実行する
+            this.Shown -= frmMain_Shown;
             if (GloVar.CaptureImagesAtStart != 0)
             {
                 ScreenCapture();

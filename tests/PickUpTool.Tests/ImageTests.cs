@@ -1,0 +1,200 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using ComputerVisionAPI;
+using Xunit;
+
+public class ImageTests : UiTest
+{
+    internal static string NewImage(string strName, int intWidth, int intHeight, ImageFormat format)
+    {
+        string strDir = Path.Combine(Path.GetTempPath(), "PickUpToolTests" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(strDir);
+        string strPath = Path.Combine(strDir, strName);
+        using (Bitmap bmp = new Bitmap(intWidth, intHeight)) { bmp.Save(strPath, format); }
+        return strPath;
+    }
+
+    /// <summary>画面 clicked; the overlay gets a selection from (x1,y1) to (x2,y2), or Esc when x1 is -1.</summary>
+    static void Capture(frmMain frm, int x1, int y1, int x2, int y2)
+    {
+        OnDialog("frmCapture", frmCap =>
+        {
+            if (x1 < 0) { PressKey("Escape"); return; }
+            Set(frmCap, "intSelStaPosX", x1);
+            Set(frmCap, "intSelStaPosY", y1);
+            Set(frmCap, "intSelEndPosX", x2);
+            Set(frmCap, "intSelEndPosY", y2);
+            frmCap.Close();
+        });
+        Get<Button>(frm, "btnCapture").PerformClick();
+    }
+
+    [Fact]
+    public void CaptureShowsTheCropOverTheSpotItWasTakenFrom()
+    {
+        Form frmMarker = new Form();
+        frmMarker.FormBorderStyle = FormBorderStyle.None;
+        frmMarker.BackColor = Color.Red;
+        frmMarker.StartPosition = FormStartPosition.Manual;
+        frmMarker.Bounds = new Rectangle(100, 450, 200, 50);
+        frmMarker.Show();
+        frmMain frm = StartMain();
+        Pump(300);
+
+        Capture(frm, 300, 500, 100, 450);
+
+        Assert.Equal(strWorkImage, GloVar.ScreenCaptureFile);
+        Assert.Equal(new Point(100, 450), new Point(GloVar.ScreenCaptureX, GloVar.ScreenCaptureY));
+        using (Bitmap bmp = new Bitmap(strWorkImage))
+        {
+            Assert.Equal(new Size(200, 50), bmp.Size);
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(10, 10).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(190, 40).ToArgb());
+        }
+        Assert.Equal(new Size(200, 50), Get<PictureBox>(frm, "picPicture").Image.Size);
+        Assert.True(frm.Visible);
+        Assert.True(Get<Button>(frm, "btmCopyImage").Enabled);
+        Assert.True(Get<Button>(frm, "btmSaveImage").Enabled);
+        Assert.True(Get<Button>(frm, "btnEditPicture").Enabled);
+    }
+
+    [Fact]
+    public void CaptureWithoutMovementOrWithEscSavesNothing()
+    {
+        frmMain frm = StartMain();
+
+        Capture(frm, 50, 60, 50, 90);
+        Assert.Equal("", GloVar.ScreenCaptureFile);
+        Capture(frm, -1, 0, 0, 0);
+        Assert.Equal("", GloVar.ScreenCaptureFile);
+
+        Assert.False(File.Exists(strWorkImage));
+        Assert.Null(Get<PictureBox>(frm, "picPicture").Image);
+        Assert.False(Get<Button>(frm, "btmSaveImage").Enabled);
+    }
+
+    [Fact]
+    public void EditStartsPaintWithTheCaptureFile()
+    {
+        string strDir = Path.GetDirectoryName(NewImage("x.png", 1, 1, ImageFormat.Png));
+        string strRecord = Path.Combine(strDir, "record.txt");
+        File.WriteAllText(Path.Combine(strDir, "mspaint.exe"), "#!/bin/sh\necho \"$1\" > \"" + strRecord + "\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x \"" + strDir + "/mspaint.exe\"").WaitForExit();
+        Environment.CurrentDirectory = strDir;
+        frmMain frm = StartMain();
+        Capture(frm, 10, 10, 60, 40);
+
+        Get<Button>(frm, "btnEditPicture").PerformClick();
+
+        Assert.True(WaitFor(() => File.Exists(strRecord)));
+        Assert.True(WaitFor(() => File.ReadAllText(strRecord).Trim() == strWorkImage));
+    }
+
+    [Fact]
+    public void OpenShowsPngBmpGoesToTempAsPngAndOtherFilesAreIgnored()
+    {
+        frmMain frm = StartMain();
+        string strPng = NewImage("a.png", 400, 120, ImageFormat.Png);
+
+        Call(frm, "OpenImageFile", strPng, true);
+
+        Assert.Equal(new Size(400, 120), Get<PictureBox>(frm, "picPicture").Image.Size);
+        Assert.True(frm.Height >= 120 + Get<PictureBox>(frm, "picPicture").Top);
+        Assert.Equal(Path.GetDirectoryName(strPng) + "\\", GloVar.OpenFolder);
+        Assert.Equal(strPng, Get<string>(frm, "strImageFilePath"));
+        Assert.True(Get<Button>(frm, "btmCopyImage").Enabled);
+        Assert.False(Get<Button>(frm, "btmSaveImage").Enabled);
+
+        string strBmp = NewImage("b.bmp", 30, 20, ImageFormat.Bmp);
+        Call(frm, "OpenImageFile", strBmp, true);
+        Assert.Equal(strWorkImage, Get<string>(frm, "strImageFilePath"));
+        using (Image img = Image.FromFile(strWorkImage))
+        {
+            Assert.Equal(ImageFormat.Png, img.RawFormat);
+            Assert.Equal(new Size(30, 20), img.Size);
+        }
+
+        string strTxt = Path.Combine(Path.GetDirectoryName(strPng), "c.txt");
+        File.WriteAllText(strTxt, "text");
+        Call(frm, "OpenImageFile", strTxt, true);
+        Assert.Equal(strWorkImage, Get<string>(frm, "strImageFilePath"));
+        Assert.Equal(new Size(30, 20), Get<PictureBox>(frm, "picPicture").Image.Size);
+    }
+
+    [Fact]
+    public void DropOpensTheFirstFileAndKeepsTheFolder()
+    {
+        frmMain frm = StartMain();
+        string strFirst = NewImage("first.png", 50, 40, ImageFormat.Png);
+        string strSecond = NewImage("second.png", 60, 70, ImageFormat.Png);
+        GloVar.OpenFolder = "/kept/";
+        DataObject data = new DataObject(DataFormats.FileDrop, new[] { strFirst, strSecond });
+
+        Call(frm, "picPicture_DragDrop", frm, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+
+        Assert.Equal(new Size(50, 40), Get<PictureBox>(frm, "picPicture").Image.Size);
+        Assert.Equal(strFirst, Get<string>(frm, "strImageFilePath"));
+        Assert.Equal("/kept/", GloVar.OpenFolder);
+    }
+
+    [Fact]
+    public void CopyPutsTheShownImageOnTheClipboard()
+    {
+        frmMain frm = StartMain();
+        Call(frm, "OpenImageFile", NewImage("a.png", 70, 30, ImageFormat.Png), true);
+        Clipboard.Clear();
+        Assert.False(Clipboard.ContainsImage());
+
+        Get<Button>(frm, "btmCopyImage").PerformClick();
+
+        // Mono hands no image back from its clipboard, only whether one is there.
+        Assert.True(Clipboard.ContainsImage());
+    }
+
+    /// <summary>画像保存 clicked; the save dialog gets this file name and Save.</summary>
+    static void Save(frmMain frm, string strFileName)
+    {
+        OnDialog("名前を付けて保存", dlg =>
+        {
+            foreach (Control ctl in dlg.Controls)
+            {
+                ComboBox cbo = ctl as ComboBox;
+                if (cbo != null && cbo.DropDownStyle == ComboBoxStyle.DropDown) { cbo.Text = strFileName; }
+            }
+            ((Button)dlg.AcceptButton).PerformClick();
+        });
+        Get<Button>(frm, "btmSaveImage").PerformClick();
+    }
+
+    [Fact]
+    public void SaveCopiesTheCaptureAddsPngAndKeepsTheFolder()
+    {
+        frmMain frm = StartMain();
+        Capture(frm, 10, 10, 60, 40);
+        string strDir = Path.GetDirectoryName(NewImage("x.png", 1, 1, ImageFormat.Png));
+
+        Save(frm, Path.Combine(strDir, "a.jpg"));
+
+        Assert.Equal(File.ReadAllBytes(strWorkImage), File.ReadAllBytes(Path.Combine(strDir, "a.jpg.png")));
+        Assert.Equal(strDir + "\\", GloVar.SaveFolder);
+    }
+
+    [Fact]
+    public void SaveWithoutTheCaptureFileShowsAnErrorAndWritesNothing()
+    {
+        frmMain frm = StartMain();
+        Capture(frm, 10, 10, 60, 40);
+        File.Delete(strWorkImage);
+        string strDir = Path.GetDirectoryName(NewImage("x.png", 1, 1, ImageFormat.Png));
+        bool bolError = false;
+        OnDialog("エラー", box => { bolError = true; box.Close(); });
+
+        Save(frm, Path.Combine(strDir, "b.png"));
+
+        Assert.True(bolError);
+        Assert.False(File.Exists(Path.Combine(strDir, "b.png")));
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ComputerVisionAPI;
+
+/// <summary>
+/// Base of the tests: each starts from no settings file and no capture, and closes every
+/// form it leaves open (so frmMain saves its settings and finalises the shared memory).
+/// </summary>
+public abstract class UiTest : IDisposable
+{
+    protected static readonly string strIniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PickUpTool.ini");
+    protected static readonly string strWorkImage = Path.Combine(Path.GetTempPath(), GloVar.WorkImageFileName + ".png");
+
+    protected UiTest()
+    {
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        File.Delete(strIniFile);
+        File.Delete(strWorkImage);
+        GloVar.ScreenCaptureFile = "";
+    }
+
+    static readonly List<System.Windows.Forms.Timer> lstTimers = new List<System.Windows.Forms.Timer>();
+
+    public void Dispose()
+    {
+        lstTimers.ForEach(tmr => tmr.Dispose());
+        lstTimers.Clear();
+        foreach (Form frm in new List<Form>(Application.OpenForms.Cast<Form>()))
+        {
+            frm.Close();
+        }
+        Pump(100);
+    }
+
+    /// <summary>frmMain created and shown as Program does; the OCR program is started only when asked.</summary>
+    protected static frmMain StartMain(bool bolStartOcr = false)
+    {
+        frmMain frm = new frmMain();
+        frm.Show();
+        if (!bolStartOcr) { Set(frm, "intOceExeCnt", -1); }
+        Pump(100);
+        return frm;
+    }
+
+    /// <summary>A second view of the shared memory, as the OCR program has it.</summary>
+    protected static PickUpToolMmf OcrSide()
+    {
+        PickUpToolMmf Mmf = new PickUpToolMmf();
+        Mmf.Initialize();
+        return Mmf;
+    }
+
+    protected static void Pump(int ms)
+    {
+        Stopwatch sw = Stopwatch.StartNew();
+        while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
+    }
+
+    protected static bool WaitFor(Func<bool> condition, int ms = 5000)
+    {
+        Stopwatch sw = Stopwatch.StartNew();
+        while (!condition()) { if (sw.ElapsedMilliseconds > ms) { return false; } Pump(20); }
+        return true;
+    }
+
+    /// <summary>Once a form with this title is shown (a modal dialog or message box), acts on it from a timer.</summary>
+    protected static void OnDialog(string strTitle, Action<Form> act)
+    {
+        System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer();
+        tmr.Interval = 100;
+        lstTimers.Add(tmr);
+        tmr.Tick += (s, e) =>
+        {
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (frm.Text == strTitle && frm.Visible)
+                {
+                    tmr.Dispose();
+                    act(frm);
+                    return;
+                }
+            }
+        };
+        tmr.Start();
+    }
+
+    /// <summary>A real key press through X, to the window that has the focus.</summary>
+    protected static void PressKey(string strKey)
+    {
+        Process.Start("xdotool", "key " + strKey).WaitForExit();
+    }
+
+    protected static T Get<T>(object obj, string strName)
+    {
+        return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+    }
+
+    protected static void Set(object obj, string strName, object value)
+    {
+        obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(obj, value);
+    }
+
+    protected static object Call(object obj, string strName, params object[] args)
+    {
+        return obj.GetType().GetMethod(strName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+    }
+}
