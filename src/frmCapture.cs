@@ -103,6 +103,9 @@ namespace ComputerVisionAPI
             // unsubscribes itself to run once, as on .NET.
             this.Shown -= frmCapture_Shown;
             this.Visible = false;
+            // Under Mono the hide reaches the X server only when the message loop runs, so it is
+            // run once before the copy.
+            Application.DoEvents();
             // The form is hidden first so the capture shows only the desktop beneath it, not the
             // overlay itself.
             g.CopyFromScreen(new Point(0, 0), new Point(0, 0), bmp.Size);

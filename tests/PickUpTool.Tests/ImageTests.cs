@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using ComputerVisionAPI;
 using Xunit;
@@ -35,14 +36,23 @@ public class ImageTests : UiTest
     [Fact]
     public void CaptureShowsTheCropOverTheSpotItWasTakenFrom()
     {
-        Form frmMarker = new Form();
-        frmMarker.FormBorderStyle = FormBorderStyle.None;
-        frmMarker.BackColor = Color.Red;
-        frmMarker.StartPosition = FormStartPosition.Manual;
-        frmMarker.Bounds = new Rectangle(100, 450, 200, 50);
-        frmMarker.Show();
+        // The X server itself paints the root window, so the spot is there when the overlay hides:
+        // red from (100,450) to (300,500), black elsewhere (an XBM tile of 512 x 512).
+        Rectangle rctSpot = new Rectangle(100, 450, 200, 50);
+        StringBuilder sb = new StringBuilder("#define spot_width 512\n#define spot_height 512\nstatic unsigned char spot_bits[] = {\n");
+        for (int y = 0; y < 512; y++)
+        {
+            for (int x = 0; x < 512; x += 8)
+            {
+                int intBits = 0;
+                for (int i = 0; i < 8; i++) { if (rctSpot.Contains(x + i, y)) { intBits |= 1 << i; } }
+                sb.Append("0x" + intBits.ToString("x2") + ",");
+            }
+        }
+        string strXbm = Path.Combine(Path.GetTempPath(), "PickUpToolSpot.xbm");
+        File.WriteAllText(strXbm, sb.Append("};").ToString());
+        System.Diagnostics.Process.Start("xsetroot", "-bitmap " + strXbm + " -fg red -bg black").WaitForExit();
         frmMain frm = StartMain();
-        Pump(300);
 
         Capture(frm, 300, 500, 100, 450);
 
@@ -51,11 +61,14 @@ public class ImageTests : UiTest
         using (Bitmap bmp = new Bitmap(strWorkImage))
         {
             Assert.Equal(new Size(200, 50), bmp.Size);
-            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(10, 10).ToArgb());
-            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(190, 40).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(199, 49).ToArgb());
         }
         Assert.Equal(new Size(200, 50), Get<PictureBox>(frm, "picPicture").Image.Size);
         Assert.True(frm.Visible);
+        Point pntPicture = Get<PictureBox>(frm, "picPicture").PointToScreen(Point.Empty);
+        Assert.InRange(pntPicture.X, 90, 110);
+        Assert.InRange(pntPicture.Y, 440, 460);
         Assert.True(Get<Button>(frm, "btmCopyImage").Enabled);
         Assert.True(Get<Button>(frm, "btmSaveImage").Enabled);
         Assert.True(Get<Button>(frm, "btnEditPicture").Enabled);
