@@ -19,11 +19,12 @@ public class ImageTests : UiTest
     }
 
     /// <summary>画面 clicked; the overlay gets a selection from (x1,y1) to (x2,y2), or Esc when x1 is -1.</summary>
-    static void Capture(frmMain frm, int x1, int y1, int x2, int y2)
+    static bool Capture(frmMain frm, int x1, int y1, int x2, int y2)
     {
+        bool bolEsc = false;
         OnDialog("frmCapture", frmCap =>
         {
-            if (x1 < 0) { PressKey("Escape"); return; }
+            if (x1 < 0) { bolEsc = KeyCloses(frmCap, "Escape"); return; }
             Set(frmCap, "intSelStaPosX", x1);
             Set(frmCap, "intSelStaPosY", y1);
             Set(frmCap, "intSelEndPosX", x2);
@@ -31,6 +32,7 @@ public class ImageTests : UiTest
             frmCap.Close();
         });
         Get<Button>(frm, "btnCapture").PerformClick();
+        return bolEsc;
     }
 
     [Fact]
@@ -81,7 +83,7 @@ public class ImageTests : UiTest
 
         Capture(frm, 50, 60, 50, 90);
         Assert.Equal("", GloVar.ScreenCaptureFile);
-        Capture(frm, -1, 0, 0, 0);
+        Assert.True(Capture(frm, -1, 0, 0, 0));
         Assert.Equal("", GloVar.ScreenCaptureFile);
 
         Assert.False(File.Exists(strWorkImage));

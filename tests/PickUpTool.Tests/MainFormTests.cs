@@ -47,7 +47,7 @@ public class MainFormTests : UiTest
     [Fact]
     public void SettingsFileGivesDefaultsForMissingOrGarbledValuesAndKeepsOtherLines()
     {
-        File.WriteAllLines(strIniFile, new[] { "; コメント", "[Other]", "Top=5", "[Main]", "Top=abc", "Left=12" });
+        File.WriteAllLines(strIniFile, new[] { "; コメント", "[Main]", "Top=abc", "Left=12", "[Other]", "Top=5" });
         InifileUtils Inifile = new InifileUtils();
 
         Assert.Equal(30, Inifile.getValueInt("Main", "Top", 30));
@@ -59,7 +59,7 @@ public class MainFormTests : UiTest
         Inifile.setValue("Main", "SaveFolder", "/tmp/");
         Inifile.setValue("New", "Key", "v");
 
-        Assert.Equal(new[] { "; コメント", "[Other]", "Top=5", "[Main]", "Top=40", "Left=12", "SaveFolder=/tmp/", "[New]", "Key=v" },
+        Assert.Equal(new[] { "; コメント", "[Main]", "Top=40", "Left=12", "SaveFolder=/tmp/", "[Other]", "Top=5", "[New]", "Key=v" },
             File.ReadAllLines(strIniFile));
     }
 

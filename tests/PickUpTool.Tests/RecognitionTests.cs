@@ -61,12 +61,12 @@ public class RecognitionTests : UiTest
     public void CautionClosesWithEscAndItsBoxTurnsItOff()
     {
         Assert.True(WaitFor(() => btnRecognition.Enabled));
-        bool bolShown = false;
-        OnDialog("文字認識する際の注意", dlg => { bolShown = true; PressKey("Escape"); });
+        bool bolEsc = false;
+        OnDialog("文字認識する際の注意", dlg => { bolEsc = KeyCloses(dlg, "Escape"); });
 
         btnRecognition.PerformClick();
 
-        Assert.True(bolShown);
+        Assert.True(bolEsc);
         Assert.Equal(0, GloVar.CautionDisplay);
         Assert.Equal(1, Ocr.OcrRequest);
 

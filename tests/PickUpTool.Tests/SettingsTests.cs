@@ -6,16 +6,19 @@ using Xunit;
 
 public class SettingsTests : UiTest
 {
-    static void Settings(frmMain frm, bool bolOk)
+    /// <summary>設定 clicked; every option changed, then OK or Esc (false when Esc did not close the dialog).</summary>
+    static bool Settings(frmMain frm, bool bolOk)
     {
+        bool bolClosed = true;
         OnDialog("設定", dlg =>
         {
             Get<CheckBox>(dlg, "chkSimpleMenuDisplay").Checked = true;
             Get<CheckBox>(dlg, "chkCaptureImagesAtStart").Checked = true;
             Get<CheckBox>(dlg, "chkCautionDisplay").Checked = false;
-            if (bolOk) { Get<Button>(dlg, "btnOK").PerformClick(); } else { PressKey("Escape"); }
+            if (bolOk) { Get<Button>(dlg, "btnOK").PerformClick(); } else { bolClosed = KeyCloses(dlg, "Escape"); }
         });
         Get<Button>(frm, "btnSettings").PerformClick();
+        return bolClosed;
     }
 
     [Fact]
@@ -23,7 +26,7 @@ public class SettingsTests : UiTest
     {
         frmMain frm = StartMain();
 
-        Settings(frm, false);
+        Assert.True(Settings(frm, false));
         Assert.Equal(0, GloVar.SimpleMenuDisplay);
         Assert.Equal(0, GloVar.CaptureImagesAtStart);
         Assert.Equal(0, GloVar.CautionDisplay);

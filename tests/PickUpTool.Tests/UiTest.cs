@@ -90,10 +90,13 @@ public abstract class UiTest : IDisposable
         tmr.Start();
     }
 
-    /// <summary>A real key press through X, to the window that has the focus.</summary>
-    protected static void PressKey(string strKey)
+    /// <summary>A real key press through X to the focused dialog; true when the key closed it (else it is closed here).</summary>
+    protected static bool KeyCloses(Form frm, string strKey)
     {
         Process.Start("xdotool", "key " + strKey).WaitForExit();
+        bool bolClosed = WaitFor(() => !frm.Visible, 3000);
+        frm.Close();
+        return bolClosed;
     }
 
     protected static T Get<T>(object obj, string strName)
