@@ -135,6 +135,7 @@ namespace ComputerVisionAPI
             this.Name = "frmCapture";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "frmCapture";
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
