@@ -19,11 +19,14 @@ public class ImageTests : UiTest
     }
 
     /// <summary>画面 clicked; the overlay gets a selection from (x1,y1) to (x2,y2), or Esc when x1 is -1.</summary>
+    static Point pntOverlay;
+
     static bool Capture(frmMain frm, int x1, int y1, int x2, int y2)
     {
         bool bolEsc = false;
         OnDialog("frmCapture", frmCap =>
         {
+            pntOverlay = frmCap.Location;
             if (x1 < 0) { bolEsc = KeyCloses(frmCap, "Escape"); return; }
             Set(frmCap, "intSelStaPosX", x1);
             Set(frmCap, "intSelStaPosY", y1);
@@ -58,6 +61,8 @@ public class ImageTests : UiTest
 
         Capture(frm, 300, 500, 100, 450);
 
+        // The overlay lies over the whole screen, so its crosshair stands at the cursor.
+        Assert.Equal(Point.Empty, pntOverlay);
         Assert.Equal(strWorkImage, GloVar.ScreenCaptureFile);
         Assert.Equal(new Point(100, 450), new Point(GloVar.ScreenCaptureX, GloVar.ScreenCaptureY));
         using (Bitmap bmp = new Bitmap(strWorkImage))
