@@ -9,15 +9,6 @@ using Xunit;
 
 public class ImageTests : UiTest
 {
-    internal static string NewImage(string strName, int intWidth, int intHeight, ImageFormat format)
-    {
-        string strDir = Path.Combine(Path.GetTempPath(), "PickUpToolTests" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(strDir);
-        string strPath = Path.Combine(strDir, strName);
-        using (Bitmap bmp = new Bitmap(intWidth, intHeight)) { bmp.Save(strPath, format); }
-        return strPath;
-    }
-
     /// <summary>画面 clicked; the overlay gets a selection from (x1,y1) to (x2,y2), or Esc when x1 is -1.</summary>
     static Point pntOverlay;
 
@@ -54,7 +45,7 @@ public class ImageTests : UiTest
                 sb.Append("0x" + intBits.ToString("x2") + ",");
             }
         }
-        string strXbm = Path.Combine(Path.GetTempPath(), "PickUpToolSpot.xbm");
+        string strXbm = Path.Combine(strTempDir, "spot.xbm");
         File.WriteAllText(strXbm, sb.Append("};").ToString());
         System.Diagnostics.Process.Start("xsetroot", "-bitmap " + strXbm + " -fg red -bg black").WaitForExit();
         frmMain frm = StartMain();
@@ -99,11 +90,10 @@ public class ImageTests : UiTest
     [Fact]
     public void EditStartsPaintWithTheCaptureFile()
     {
-        string strDir = Path.GetDirectoryName(NewImage("x.png", 1, 1, ImageFormat.Png));
-        string strRecord = Path.Combine(strDir, "record.txt");
-        File.WriteAllText(Path.Combine(strDir, "mspaint.exe"), "#!/bin/sh\necho \"$1\" > \"" + strRecord + "\"\n");
-        System.Diagnostics.Process.Start("chmod", "+x \"" + strDir + "/mspaint.exe\"").WaitForExit();
-        Environment.CurrentDirectory = strDir;
+        string strRecord = Path.Combine(strTempDir, "record.txt");
+        File.WriteAllText(Path.Combine(strTempDir, "mspaint.exe"), "#!/bin/sh\necho \"$1\" > \"" + strRecord + "\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x \"" + strTempDir + "/mspaint.exe\"").WaitForExit();
+        Environment.CurrentDirectory = strTempDir;
         frmMain frm = StartMain();
         Capture(frm, 10, 10, 60, 40);
 
@@ -123,7 +113,7 @@ public class ImageTests : UiTest
 
         Assert.Equal(new Size(400, 120), Get<PictureBox>(frm, "picPicture").Image.Size);
         Assert.True(frm.Height >= 120 + Get<PictureBox>(frm, "picPicture").Top);
-        Assert.Equal(Path.GetDirectoryName(strPng) + "\\", GloVar.OpenFolder);
+        Assert.Equal(strTempDir + "\\", GloVar.OpenFolder);
         Assert.Equal(strPng, Get<string>(frm, "strImageFilePath"));
         Assert.True(Get<Button>(frm, "btmCopyImage").Enabled);
         Assert.False(Get<Button>(frm, "btmSaveImage").Enabled);
@@ -137,7 +127,7 @@ public class ImageTests : UiTest
             Assert.Equal(new Size(30, 20), img.Size);
         }
 
-        string strTxt = Path.Combine(Path.GetDirectoryName(strPng), "c.txt");
+        string strTxt = Path.Combine(strTempDir, "c.txt");
         File.WriteAllText(strTxt, "text");
         Call(frm, "OpenImageFile", strTxt, true);
         Assert.Equal(strWorkImage, Get<string>(frm, "strImageFilePath"));
@@ -194,12 +184,11 @@ public class ImageTests : UiTest
     {
         frmMain frm = StartMain();
         Capture(frm, 10, 10, 60, 40);
-        string strDir = Path.GetDirectoryName(NewImage("x.png", 1, 1, ImageFormat.Png));
 
-        Save(frm, Path.Combine(strDir, "a.jpg"));
+        Save(frm, Path.Combine(strTempDir, "a.jpg"));
 
-        Assert.Equal(File.ReadAllBytes(strWorkImage), File.ReadAllBytes(Path.Combine(strDir, "a.jpg.png")));
-        Assert.Equal(strDir + "\\", GloVar.SaveFolder);
+        Assert.Equal(File.ReadAllBytes(strWorkImage), File.ReadAllBytes(Path.Combine(strTempDir, "a.jpg.png")));
+        Assert.Equal(strTempDir + "\\", GloVar.SaveFolder);
     }
 
     [Fact]
@@ -208,13 +197,12 @@ public class ImageTests : UiTest
         frmMain frm = StartMain();
         Capture(frm, 10, 10, 60, 40);
         File.Delete(strWorkImage);
-        string strDir = Path.GetDirectoryName(NewImage("x.png", 1, 1, ImageFormat.Png));
         bool bolError = false;
         OnDialog("エラー", box => { bolError = true; box.Close(); });
 
-        Save(frm, Path.Combine(strDir, "b.png"));
+        Save(frm, Path.Combine(strTempDir, "b.png"));
 
         Assert.True(bolError);
-        Assert.False(File.Exists(Path.Combine(strDir, "b.png")));
+        Assert.False(File.Exists(Path.Combine(strTempDir, "b.png")));
     }
 }

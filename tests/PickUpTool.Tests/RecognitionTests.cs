@@ -7,7 +7,7 @@ public class RecognitionTests : UiTest
 {
     readonly frmMain frm;
     readonly PickUpToolMmf Ocr;
-    readonly string strImage = ImageTests.NewImage("text.png", 80, 40, ImageFormat.Png);
+    readonly string strImage;
 
     /// <summary>An image opened, the test playing the idle OCR program.</summary>
     public RecognitionTests()
@@ -15,6 +15,7 @@ public class RecognitionTests : UiTest
         frm = StartMain();
         Ocr = OcrSide();
         Ocr.SubProgramSta = 1;
+        strImage = NewImage("text.png", 80, 40, ImageFormat.Png);
         Call(frm, "OpenImageFile", strImage, true);
     }
 

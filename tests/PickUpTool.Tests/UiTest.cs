@@ -17,8 +17,11 @@ public abstract class UiTest : IDisposable
     protected static readonly string strIniFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PickUpTool.ini");
     protected static readonly string strWorkImage = Path.Combine(Path.GetTempPath(), GloVar.WorkImageFileName + ".png");
 
+    protected readonly string strTempDir = Path.Combine(Path.GetTempPath(), "PickUpToolTests" + Guid.NewGuid().ToString("N"));
+
     protected UiTest()
     {
+        Directory.CreateDirectory(strTempDir);
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         File.Delete(strIniFile);
         File.Delete(strWorkImage);
@@ -36,6 +39,15 @@ public abstract class UiTest : IDisposable
             frm.Close();
         }
         Pump(100);
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        Directory.Delete(strTempDir, true);
+    }
+
+    protected string NewImage(string strName, int intWidth, int intHeight, System.Drawing.Imaging.ImageFormat format)
+    {
+        string strPath = Path.Combine(strTempDir, strName);
+        using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(intWidth, intHeight)) { bmp.Save(strPath, format); }
+        return strPath;
     }
 
     /// <summary>frmMain created and shown as Program does; the OCR program is started only when asked.</summary>
