@@ -9,9 +9,9 @@ using Xunit;
 
 public class ImageTests : UiTest
 {
-    /// <summary>画面 clicked; the overlay gets a selection from (x1,y1) to (x2,y2), or Esc when x1 is -1.</summary>
     static Point pntOverlay;
 
+    /// <summary>画面 clicked; the overlay gets a selection from (x1,y1) to (x2,y2), or Esc (true when it closed the overlay) when x1 is -1.</summary>
     static bool Capture(frmMain frm, int x1, int y1, int x2, int y2)
     {
         bool bolEsc = false;
