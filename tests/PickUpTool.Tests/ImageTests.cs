@@ -64,9 +64,13 @@ public class ImageTests : UiTest
         }
         Assert.Equal(new Size(200, 50), Get<PictureBox>(frm, "picPicture").Image.Size);
         Assert.True(frm.Visible);
-        Point pntPicture = Get<PictureBox>(frm, "picPicture").PointToScreen(Point.Empty);
-        Assert.InRange(pntPicture.X, 90, 110);
-        Assert.InRange(pntPicture.Y, 440, 460);
+        // The window manager moves the window a moment later.
+        Point pntPicture = Point.Empty;
+        Assert.True(WaitFor(() =>
+        {
+            pntPicture = Get<PictureBox>(frm, "picPicture").PointToScreen(Point.Empty);
+            return Math.Abs(pntPicture.X - 100) <= 10 && Math.Abs(pntPicture.Y - 450) <= 10;
+        }, 2000), "picture at " + pntPicture);
         Assert.True(Get<Button>(frm, "btmCopyImage").Enabled);
         Assert.True(Get<Button>(frm, "btmSaveImage").Enabled);
         Assert.True(Get<Button>(frm, "btnEditPicture").Enabled);

@@ -102,10 +102,10 @@ public abstract class UiTest : IDisposable
         tmr.Start();
     }
 
-    /// <summary>A real key press through X to the focused dialog; true when the key closed it (else it is closed here).</summary>
+    /// <summary>A real key press through X to the dialog; true when the key closed it (else it is closed here).</summary>
     protected static bool KeyCloses(Form frm, string strKey)
     {
-        Process.Start("xdotool", "key " + strKey).WaitForExit();
+        Process.Start("xdotool", "windowfocus --sync " + frm.Handle.ToInt64() + " key " + strKey).WaitForExit();
         bool bolClosed = WaitFor(() => !frm.Visible, 3000);
         frm.Close();
         return bolClosed;
