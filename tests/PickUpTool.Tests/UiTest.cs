@@ -22,7 +22,6 @@ public abstract class UiTest : IDisposable
     protected UiTest()
     {
         Directory.CreateDirectory(strTempDir);
-        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
         File.Delete(strIniFile);
         File.Delete(strWorkImage);
         GloVar.ScreenCaptureFile = "";
