@@ -344,7 +344,7 @@ namespace ComputerVisionAPI
                         MessageBoxIcon.Error);
                 }
                 // The folder is remembered even when the copy failed.
-                GloVar.SaveFolder = System.IO.Path.GetDirectoryName(fileName) + "\\";
+                GloVar.SaveFolder = System.IO.Path.GetDirectoryName(fileName) + System.IO.Path.DirectorySeparatorChar;
 
             }
         }
@@ -725,7 +725,7 @@ namespace ComputerVisionAPI
 
                 if (SaveIni == true)
                 {
-                    GloVar.OpenFolder =　System.IO.Path.GetDirectoryName(FileName) + "\\";
+                    GloVar.OpenFolder =　System.IO.Path.GetDirectoryName(FileName) + System.IO.Path.DirectorySeparatorChar;
                 }
 
                 btmCopyImage.Enabled = true;

@@ -117,7 +117,7 @@ public class ImageTests : UiTest
 
         Assert.Equal(new Size(400, 120), Get<PictureBox>(frm, "picPicture").Image.Size);
         Assert.True(frm.Height >= 120 + Get<PictureBox>(frm, "picPicture").Top);
-        Assert.Equal(strTempDir + "\\", GloVar.OpenFolder);
+        Assert.Equal(strTempDir + Path.DirectorySeparatorChar, GloVar.OpenFolder);
         Assert.Equal(strPng, Get<string>(frm, "strImageFilePath"));
         Assert.True(Get<Button>(frm, "btmCopyImage").Enabled);
         Assert.False(Get<Button>(frm, "btmSaveImage").Enabled);
@@ -192,7 +192,7 @@ public class ImageTests : UiTest
         Save(frm, Path.Combine(strTempDir, "a.jpg"));
 
         Assert.Equal(File.ReadAllBytes(strWorkImage), File.ReadAllBytes(Path.Combine(strTempDir, "a.jpg.png")));
-        Assert.Equal(strTempDir + "\\", GloVar.SaveFolder);
+        Assert.Equal(strTempDir + Path.DirectorySeparatorChar, GloVar.SaveFolder);
     }
 
     [Fact]
