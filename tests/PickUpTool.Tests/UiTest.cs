@@ -19,6 +19,17 @@ public abstract class UiTest : IDisposable
 
     protected readonly string strTempDir = Path.Combine(Path.GetTempPath(), "PickUpToolTests" + Guid.NewGuid().ToString("N"));
 
+    /// <summary>
+    /// Mono 6.8 now and then starts without its X input method ("Could not set X locale modifiers"),
+    /// and Esc then gives no KeyPress: open it again, while it is missing, before the first form is shown.
+    /// </summary>
+    static UiTest()
+    {
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").TypeHandle);
+        object keyboard = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        for (int i = 0; i < 10 && Get<IntPtr>(keyboard, "xim") == IntPtr.Zero; i++) { Call(keyboard, "SetupXIM"); }
+    }
+
     protected UiTest()
     {
         Directory.CreateDirectory(strTempDir);
