@@ -52,7 +52,7 @@ namespace ComputerVisionAPI
             lblVerticalLine.Height = this.Height;
             lblHowToCancel.Top = (this.Height / 5);
             lblHowToCancel.Left = ((this.Width / 2) - (lblHowToCancel.Width / 2));
-            lblHowToCancel.Visible = false;
+            lblHowToCancel.Visible = true;
             tmrTimer50ms.Enabled = true;
         }
 
@@ -95,6 +95,9 @@ namespace ComputerVisionAPI
             }
             g.Dispose();
             g2.Dispose();
+            bmp.Dispose();
+            bmp2.Dispose();
+            bmpCln.Dispose();
         }
 
         private void frmCapture_Shown(object sender, EventArgs e)
@@ -111,6 +114,7 @@ namespace ComputerVisionAPI
             g.CopyFromScreen(new Point(0, 0), new Point(0, 0), bmp.Size);
             // This untouched copy is the source for both the live preview and the saved crop; bmp
             // itself is drawn over with the red frame each tick.
+            bmpCln.Dispose();
             bmpCln = (Bitmap)bmp.Clone();
             picSelected.Image = bmp;
 

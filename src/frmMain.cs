@@ -146,9 +146,10 @@ namespace ComputerVisionAPI
         /// </summary>
         private void frmMain_Move(object sender, System.EventArgs e)
         {
-            // Position is recorded only while enabled. ScreenCapture turns it off while the form
-            // is hidden and moved, so those positions are not saved.
-            if (bolWinStaRecordEnb == true) { intIniWinTop = this.Top; intIniWinLeft = this.Left; }
+            // Position is recorded only while enabled and in the normal state. ScreenCapture turns
+            // it off while the form is hidden and moved, so those positions are not saved, nor are
+            // those of the minimised or maximised window.
+            if (bolWinStaRecordEnb == true && this.WindowState == FormWindowState.Normal) { intIniWinTop = this.Top; intIniWinLeft = this.Left; }
         }
         /// <summary>
         /// メインフォームのサイズを変更した時
@@ -156,8 +157,8 @@ namespace ComputerVisionAPI
         private void frmMain_Resize(object sender, System.EventArgs e)
         {
             // SetWindowState is called on every resize because minimise and maximise arrive as
-            // resizes.
-            if (bolWinStaRecordEnb == true) { intIniWinHeight = this.Height; intIniWinWidth = this.Width; }
+            // resizes; only the normal state's size is recorded.
+            if (bolWinStaRecordEnb == true && this.WindowState == FormWindowState.Normal) { intIniWinHeight = this.Height; intIniWinWidth = this.Width; }
             SetWindowState();
         }
         /// <summary>
@@ -343,6 +344,14 @@ namespace ComputerVisionAPI
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
                 }
+                catch (System.UnauthorizedAccessException)
+                {
+                    MessageBox.Show(
+                        "保存出来ませんでした。\r\n（保存先のフォルダに書き込めません）",
+                        "エラー",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+                }
                 // The folder is remembered even when the copy failed.
                 GloVar.SaveFolder = System.IO.Path.GetDirectoryName(fileName) + System.IO.Path.DirectorySeparatorChar;
 
@@ -361,6 +370,7 @@ namespace ComputerVisionAPI
                 app.StartInfo.FileName = "mspaint.exe";
                 app.StartInfo.Arguments = "\"" + GloVar.ScreenCaptureFile + "\"";
                 app.Start();
+                app.Dispose();
             }
         }
 
@@ -687,7 +697,19 @@ namespace ComputerVisionAPI
 
             // Image.FromFile keeps the file open until disposed. The picture box gets a separate
             // Bitmap copy, so the source file is released when this block ends.
-            using (Image img = Image.FromFile(FileName))
+            Image img;
+            try
+            {
+                img = Image.FromFile(FileName);
+            }
+            catch (OutOfMemoryException)
+            {
+                // 画像として読めないファイル
+                MessageBox.Show("開けませんでした。\r\n（画像ファイルではありません）", "エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 0;
+            }
+            using (img)
             {
                 //フォームサイズを変える前に画像サイズを得る
                 ChangeFoamSize(img);
@@ -705,8 +727,10 @@ namespace ComputerVisionAPI
                 img2.Dispose();
                 g.Dispose();
 
-                //ピクチャボックスに表示
+                //ピクチャボックスに表示（前の画像は解放する）
+                Image imgOld = picPicture.Image;
                 picPicture.Image = (Image)bmp;
+                if (imgOld != null) { imgOld.Dispose(); }
                 //着色したデータをクリップボードへコピー
                 Clipboard.SetDataObject(bmp);
 
@@ -844,8 +868,10 @@ namespace ComputerVisionAPI
                     img2.Dispose();
                     g.Dispose();
 
-                    //ピクチャボックスに表示
+                    //ピクチャボックスに表示（前の画像は解放する）
+                    Image imgOld = picPicture.Image;
                     picPicture.Image = (Image)bmp;
+                    if (imgOld != null) { imgOld.Dispose(); }
                     //着色したデータをクリップボードへコピー
                     Clipboard.SetDataObject(bmp);
 

@@ -196,17 +196,22 @@ public class ImageTests : UiTest
     }
 
     [Fact]
-    public void SaveWithoutTheCaptureFileShowsAnErrorAndWritesNothing()
+    public void SaveThatCannotCopyShowsAnErrorAndWritesNothing()
     {
         frmMain frm = StartMain();
         Capture(frm, 10, 10, 60, 40);
-        File.Delete(strWorkImage);
-        bool bolError = false;
-        OnDialog("エラー", box => { bolError = true; box.Close(); });
+        int intErrors = 0;
+        OnDialog("エラー", box => { intErrors++; box.Close(); });
 
+        // A folder that may not be written to, even by root.
+        Save(frm, "/sys/c.png");
+        Assert.Equal(1, intErrors);
+
+        File.Delete(strWorkImage);
+        OnDialog("エラー", box => { intErrors++; box.Close(); });
         Save(frm, Path.Combine(strTempDir, "b.png"));
 
-        Assert.True(bolError);
+        Assert.Equal(2, intErrors);
         Assert.False(File.Exists(Path.Combine(strTempDir, "b.png")));
     }
 }
