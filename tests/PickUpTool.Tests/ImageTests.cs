@@ -201,14 +201,15 @@ public class ImageTests : UiTest
         frmMain frm = StartMain();
         Capture(frm, 10, 10, 60, 40);
         int intErrors = 0;
-        OnDialog("エラー", box => { intErrors++; box.Close(); });
+        Action<Form> actCloseError = box => { intErrors++; box.Close(); };
+        OnDialog("エラー", actCloseError);
 
         // A folder that may not be written to, even by root.
         Save(frm, "/sys/c.png");
         Assert.Equal(1, intErrors);
 
         File.Delete(strWorkImage);
-        OnDialog("エラー", box => { intErrors++; box.Close(); });
+        OnDialog("エラー", actCloseError);
         Save(frm, Path.Combine(strTempDir, "b.png"));
 
         Assert.Equal(2, intErrors);
