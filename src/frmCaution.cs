@@ -17,11 +17,11 @@ namespace ComputerVisionAPI
             SetProcessDPIAware();
         }
 
-        private void frmSettings_Load(object sender, EventArgs e)
+        private void frmCaution_Load(object sender, EventArgs e)
         {
         }
 
-        private void frmSettings_KeyPress(object sender, KeyPressEventArgs e)
+        private void frmCaution_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 27)
             {

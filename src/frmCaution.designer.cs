@@ -92,8 +92,8 @@ namespace ComputerVisionAPI
             this.Name = "frmCaution";
             this.ShowInTaskbar = false;
             this.Text = "文字認識する際の注意";
-            this.Load += new System.EventHandler(this.frmSettings_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmSettings_KeyPress);
+            this.Load += new System.EventHandler(this.frmCaution_Load);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmCaution_KeyPress);
             ((System.ComponentModel.ISupportInitialize)(this.picCaution)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
