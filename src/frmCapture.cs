@@ -81,7 +81,7 @@ namespace ComputerVisionAPI
                 if (((k - i) != 0) && ((l - j) != 0))
                 {
                     r = new Rectangle(i, j, k - i, l - j);
-                    bmpTrm = (Bitmap)bmpCln.Clone(r, bmpCln.PixelFormat);
+                    bmpTrm = bmpCln.Clone(r, bmpCln.PixelFormat);
                     strSavePath = Path.GetTempPath() + GloVar.WorkImageFileName + ".png";
                     bmpTrm.Save(strSavePath, System.Drawing.Imaging.ImageFormat.Png);
                     bmpTrm.Dispose();
@@ -129,13 +129,13 @@ namespace ComputerVisionAPI
             ColorMatrix cm = new ColorMatrix();
             // Rewriting the elements of the matrix
             // Only Alpha is reduced
-            cm.Matrix00 = (float)1.0;
-            cm.Matrix11 = (float)1.0;
-            cm.Matrix22 = (float)1.0;
+            cm.Matrix00 = 1.0f;
+            cm.Matrix11 = 1.0f;
+            cm.Matrix22 = 1.0f;
             // Only the alpha row is scaled, so 0.5 draws each pixel at half opacity; the three
             // side panels all show this dimmed image around the clear selection.
-            cm.Matrix33 = (float)0.5;   // You can change the ratio by changing the value
-            cm.Matrix44 = (float)1.0;
+            cm.Matrix33 = 0.5f;   // You can change the ratio by changing the value
+            cm.Matrix44 = 1.0f;
             // Create ImageAttributes
             ImageAttributes ia = new ImageAttributes();
             // Set the matrix

@@ -718,7 +718,7 @@ namespace ComputerVisionAPI
                 Bitmap bmp = new Bitmap(img.Width, img.Height);
                 
                 //着色用ビットマップ作成
-                System.Drawing.Graphics g = System.Drawing.Graphics.FromImage((System.Drawing.Image)bmp);
+                System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                 //着色用Image作成
                 System.Drawing.Image img2 = System.Drawing.Image.FromFile(FileName);
                 //着色用Image作成
@@ -729,7 +729,7 @@ namespace ComputerVisionAPI
 
                 //ピクチャボックスに表示（前の画像は解放する）
                 Image imgOld = picPicture.Image;
-                picPicture.Image = (Image)bmp;
+                picPicture.Image = bmp;
                 if (imgOld != null) { imgOld.Dispose(); }
                 //着色したデータをクリップボードへコピー
                 Clipboard.SetDataObject(bmp);
@@ -859,7 +859,7 @@ namespace ComputerVisionAPI
                     Bitmap bmp = new Bitmap(img.Width, img.Height);
 
                     //着色用ビットマップ作成
-                    System.Drawing.Graphics g = System.Drawing.Graphics.FromImage((System.Drawing.Image)bmp);
+                    System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
                     //着色用Image作成
                     System.Drawing.Image img2 = System.Drawing.Image.FromFile(GloVar.ScreenCaptureFile);
                     //着色用Image作成
@@ -870,7 +870,7 @@ namespace ComputerVisionAPI
 
                     //ピクチャボックスに表示（前の画像は解放する）
                     Image imgOld = picPicture.Image;
-                    picPicture.Image = (Image)bmp;
+                    picPicture.Image = bmp;
                     if (imgOld != null) { imgOld.Dispose(); }
                     //着色したデータをクリップボードへコピー
                     Clipboard.SetDataObject(bmp);
