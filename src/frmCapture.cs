@@ -152,7 +152,6 @@ namespace ComputerVisionAPI
         {
             int intPX;
             int intPY;
-            Bitmap bmpTrmp;
             Rectangle r1;
             Rectangle r2;
             Pen pen;
@@ -204,12 +203,11 @@ namespace ComputerVisionAPI
                 {
                     picBackgroundTop.Height = intPY;
                 }
-                bmpTrmp = bmpCln;
                 r1 = new Rectangle(picSelected.Left, picSelected.Top, picSelected.Width, picSelected.Height);
                 r2 = new Rectangle(0, 0, r1.Width, r1.Height);
                 // Copies the clean pixels under picSelected into bmp's origin; picSelected stays
                 // at (0,0) with the same size, so positions line up.
-                g.DrawImage(bmpTrmp, r2, r1, GraphicsUnit.Pixel);
+                g.DrawImage(bmpCln, r2, r1, GraphicsUnit.Pixel);
                 pen = new Pen(Color.Red, 1.0f);
                 // The frame is drawn one pixel inside the far edges so its right and bottom lines
                 // stay visible.

@@ -479,8 +479,7 @@ namespace ComputerVisionAPI
 
             int intScreenHeight;
             int intScreenWidth;
-            Rectangle r = Screen.GetBounds(this);
-            intScreenHeight = r.Height;
+            intScreenHeight = Screen.GetBounds(this).Height;
             intScreenWidth = Screen.GetBounds(this).Width;
 
             // A saved position beyond the screen is pulled back to 50 px inside the edge. For
@@ -740,8 +739,7 @@ namespace ComputerVisionAPI
                 // instead of the original file.
                 if (ext == ".bmp")
                 {
-                    string Tempath = System.IO.Path.GetTempPath();
-                    string path = Tempath + GloVar.WorkImageFileName + ".png";
+                    string path = System.IO.Path.GetTempPath() + GloVar.WorkImageFileName + ".png";
                     bmp.Save(path, System.Drawing.Imaging.ImageFormat.Png);
 
                     strImageFilePath = path;
