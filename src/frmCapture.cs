@@ -62,33 +62,33 @@ namespace ComputerVisionAPI
             // ScreenCaptureFile empty, as cleared in Load.
             if ((intSelStaPosX != -1) && (intSelEndPosX != -1))
             {
-                int i;
-                int j;
-                int k;
-                int l;
+                int intLeft;
+                int intTop;
+                int intRight;
+                int intBottom;
                 Rectangle r;
                 Bitmap bmpTrm;
                 string strSavePath;
 
                 // Normalizes a drag in any direction: from (300,200) to (100,50) gives the
                 // rectangle at (100,50), size 200x150.
-                i = Math.Min(intSelStaPosX, intSelEndPosX);
-                j = Math.Min(intSelStaPosY, intSelEndPosY);
-                k = Math.Max(intSelStaPosX, intSelEndPosX);
-                l = Math.Max(intSelStaPosY, intSelEndPosY);
+                intLeft = Math.Min(intSelStaPosX, intSelEndPosX);
+                intTop = Math.Min(intSelStaPosY, intSelEndPosY);
+                intRight = Math.Max(intSelStaPosX, intSelEndPosX);
+                intBottom = Math.Max(intSelStaPosY, intSelEndPosY);
                 // A zero width or height would make Clone throw, so a click without movement saves
                 // nothing.
-                if (((k - i) != 0) && ((l - j) != 0))
+                if (((intRight - intLeft) != 0) && ((intBottom - intTop) != 0))
                 {
-                    r = new Rectangle(i, j, k - i, l - j);
+                    r = new Rectangle(intLeft, intTop, intRight - intLeft, intBottom - intTop);
                     bmpTrm = bmpCln.Clone(r, bmpCln.PixelFormat);
                     strSavePath = Path.GetTempPath() + GloVar.WorkImageFileName + ".png";
                     bmpTrm.Save(strSavePath, System.Drawing.Imaging.ImageFormat.Png);
                     bmpTrm.Dispose();
                     // The top-left screen position is kept so results from the crop can be mapped
                     // back to screen coordinates.
-                    GloVar.ScreenCaptureX = i;
-                    GloVar.ScreenCaptureY = j;
+                    GloVar.ScreenCaptureX = intLeft;
+                    GloVar.ScreenCaptureY = intTop;
                     GloVar.ScreenCaptureFile = strSavePath;
                     Console.WriteLine(strSavePath);
                 }

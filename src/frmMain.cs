@@ -73,13 +73,13 @@ namespace ComputerVisionAPI
             Mmf.Initialize();
 
             //フォームのタイトルバーにバージョンを表示
-            System.Diagnostics.FileVersionInfo ver2 =
+            System.Diagnostics.FileVersionInfo ver =
                 System.Diagnostics.FileVersionInfo.GetVersionInfo(
                 System.Reflection.Assembly.GetExecutingAssembly().Location);
             this.Text =
                 GloVar.AppTitle
-                + "     Ver." + ver2.FileMajorPart.ToString() + "."
-                + ver2.FileMinorPart.ToString();
+                + "     Ver." + ver.FileMajorPart.ToString() + "."
+                + ver.FileMinorPart.ToString();
 
             //フォームの初期化など
 
@@ -828,29 +828,29 @@ namespace ComputerVisionAPI
                     // The offset from the window's top-left to the picture box's top-left.
                     // Subtracting it from the capture point places the shown image over the spot
                     // it was taken from.
-                    int topNew = SystemInformation.CaptionHeight
+                    int intTopOffset = SystemInformation.CaptionHeight
                         + (this.Height - SystemInformation.CaptionHeight - this.ClientSize.Height) / 2
                         + picPicture.Top;
 
-                    int Top = GloVar.ScreenCaptureY - topNew;
+                    int intTop = GloVar.ScreenCaptureY - intTopOffset;
                     // The result is clamped to the primary screen: kept from running off the
                     // bottom or right edge, and never negative.
-                    if (Top + this.Height >= Screen.PrimaryScreen.Bounds.Height)
+                    if (intTop + this.Height >= Screen.PrimaryScreen.Bounds.Height)
                     {
-                        Top = Screen.PrimaryScreen.Bounds.Height - this.Height;
+                        intTop = Screen.PrimaryScreen.Bounds.Height - this.Height;
                     }
 
-                    Top = Math.Max(Top, 0);
-                    this.Top = Top;
+                    intTop = Math.Max(intTop, 0);
+                    this.Top = intTop;
 
-                    int Left = (this.Width - this.ClientSize.Width) / 2 + picPicture.Left;
-                    Left = GloVar.ScreenCaptureX - Left;
-                    if (Left + this.Width >= Screen.PrimaryScreen.Bounds.Width)
+                    int intLeft = (this.Width - this.ClientSize.Width) / 2 + picPicture.Left;
+                    intLeft = GloVar.ScreenCaptureX - intLeft;
+                    if (intLeft + this.Width >= Screen.PrimaryScreen.Bounds.Width)
                     {
-                        Left = Screen.PrimaryScreen.Bounds.Width - this.Width;
+                        intLeft = Screen.PrimaryScreen.Bounds.Width - this.Width;
                     }
-                    Left = Math.Max(Left, 0);
-                    this.Left = Left;
+                    intLeft = Math.Max(intLeft, 0);
+                    this.Left = intLeft;
 
                     //着色用ビットマップ作成
 
