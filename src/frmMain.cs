@@ -130,7 +130,7 @@ namespace ComputerVisionAPI
             // With the default 100 ms timer interval this gives 200 / 100 = 2, so the tick handler
             // starts the recognition program on the third tick, about 300 ms after the form is
             // shown. It is set only here, so the program is started once per run.
-            intOceExeCnt = nIniHeight / tmrTimer100ms.Interval;
+            intOceExeCnt = 200 / tmrTimer100ms.Interval;
         }
         /// <summary>
         /// メインフォームがアクティブになった時
