@@ -761,7 +761,7 @@ namespace ComputerVisionAPI
                 picPicture.ContextMenuStrip.Items[1].Enabled = true;
             }
 
-            return 0   ;
+            return 0;
         }
 
         /// <summary>
